@@ -66,12 +66,12 @@ namespace NumericUserControlProperties.Example
 			// The designer's window: the design-time form beside the property grid.
 			Form window = new Form();
 			window.Text = "NumericEditorBase on a design surface";
-			window.Size = new System.Drawing.Size(700, 400);
+			window.Size = new System.Drawing.Size(640, 480);
 			Control view = (Control)surface.View;
 			view.Dock = DockStyle.Fill;
 			PropertyGrid propertyGrid = new PropertyGrid();
 			propertyGrid.Dock = DockStyle.Right;
-			propertyGrid.Width = 300;
+			propertyGrid.Width = 280;
 			propertyGrid.SelectedObject = editor;
 			window.Controls.Add(view);
 			window.Controls.Add(propertyGrid);
