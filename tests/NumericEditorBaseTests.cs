@@ -31,10 +31,9 @@ namespace NumericUserControlProperties.Tests
 
 				UltraNumericEditor editor = Assert.IsType<UltraNumericEditor>(Assert.Single(control.Controls));
 				Assert.Equal(DockStyle.Fill, editor.Dock);
-				Assert.Equal(new object[] { DefaultableBoolean.False, "nnn.nn", NumericType.Double, -5.0, 12.5 },
-					new object[] { editor.UseOsThemes, editor.MaskInput, editor.NumericType, editor.MinValue, editor.MaxValue });
-				Assert.Equal(new object[] { DefaultableBoolean.False, "nnn.nn", NumericType.Double, -5.0, 12.5 },
-					new object[] { control.UseOsThemes, control.MaskInput, control.NumericType, control.MinValue, control.MaxValue });
+				object[] expected = { DefaultableBoolean.False, "nnn.nn", NumericType.Double, -5.0, 12.5 };
+				Assert.Equal(expected, new object[] { editor.UseOsThemes, editor.MaskInput, editor.NumericType, editor.MinValue, editor.MaxValue });
+				Assert.Equal(expected, new object[] { control.UseOsThemes, control.MaskInput, control.NumericType, control.MinValue, control.MaxValue });
 			}
 		}
 
